@@ -1,0 +1,62 @@
+using DecisionsFramework.Data.ORMapper;
+using DecisionsFramework.Design.Flow.Mapping;
+using DecisionsFramework.ServiceLayer.Actions;
+using DecisionsFramework.ServiceLayer.Services.Accounts;
+using DecisionsFramework.ServiceLayer.Utilities;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using DecisionsFramework.Design.Properties.Attributes;
+using DecisionsFramework.ServiceLayer.Actions.Common;
+
+namespace Decisions.Tests
+{
+    [DataContract]
+    [ORMEntity("test_data", OldName = "entity_test_data")]
+    public class TestData : DecisionsFramework.ServiceLayer.AbstractFolderEntity
+    {
+        #region Config
+
+        [ORMPrimaryKeyField]
+        private string name;
+        [ORMField("description", OldNameWasDefault = true)]
+        private string desc;
+        private DataDescription[] c;
+        private DataDescription d;
+        private string[] f;
+        private int[] g;
+        private Account[] h;
+        private Account i;
+
+        #endregion
+
+        #region Properties
+        [EntityPickerEditor("DecisionsFramework.ServiceLayer.Services.Folder.Folder", "DecisionsFramework.ServiceLayer.Services.Modules.ModuleInstallation", "", false, false, false)]
+        public string Name
+        {
+            get { return name; }
+            set { name = value; } 
+        }
+        
+        public string Desc
+        {
+            get { return desc; }
+            set { desc = value; }
+        }
+
+        public DataDescription[] Descriptions { get => c; set => c = value; }
+        public DataDescription Description { get => d; set => d = value; }
+        public string[] Texts { get => f; set => f = value; }
+        public int[] Numbers { get => g; set => g = value; }
+        public Account[] Accounts { get => h; set => h = value; }
+        public Account Account { get => i; set => i = value; }
+
+        #endregion
+
+        public override BaseActionType[] GetActions(AbstractUserContext userContext, EntityActionType[] types)
+        {
+            return new List<BaseActionType>{
+                new DeleteEntityAction(typeof(TestData), "Delete test data", "Deletes test data.", "Test")
+            }.ToArray();
+        }
+    }
+}

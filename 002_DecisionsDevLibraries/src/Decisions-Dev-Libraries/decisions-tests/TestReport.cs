@@ -1,0 +1,9 @@
+using DecisionsFramework.Design.Report;
+
+namespace Decisions.Tests
+{
+    [AutoRegisterReportElement("Test Report Element", "Test")]
+    public class TestReport
+    {
+    }
+}
