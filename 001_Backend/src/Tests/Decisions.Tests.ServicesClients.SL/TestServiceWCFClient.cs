@@ -21,6 +21,7 @@ namespace Decisions.Tests {
         public TestServiceWCFClient() {
         }
         
+#if NETFRAMEWORK
         public TestServiceWCFClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
         }
@@ -32,6 +33,7 @@ namespace Decisions.Tests {
         public TestServiceWCFClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(endpointConfigurationName, remoteAddress) {
         }
+#endif
         
         public TestServiceWCFClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {

@@ -5,12 +5,14 @@ namespace Decisions.Tests
 	public class TestServiceWCFClient : System.ServiceModel.ClientBase<Decisions.Tests.ITestService>, Decisions.Tests.ITestService
 	{
 		public TestServiceWCFClient() {}
+#if NETFRAMEWORK
 		public TestServiceWCFClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {}
 		public TestServiceWCFClient(string endpointConfigurationName, string remoteAddress) : 
                 base(endpointConfigurationName, remoteAddress) {}
 		public TestServiceWCFClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(endpointConfigurationName, remoteAddress) {}
+#endif
 		public TestServiceWCFClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {}
 		public DecisionsFramework.ServiceLayer.Utilities.SessionUserContext GetSessionUserContext(string userId, string password)
