@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using Decisions.Tests;
 using DecisionsFramework.Data.ORMapper;
 using DecisionsFramework.ServiceLayer.Actions;
@@ -53,12 +55,20 @@ namespace Backend.Tests
         [Fact]
         public void StoreKeepsACopyKeyedByPrimaryKeyElseEntityName()
         {
-            TestData entity = new TestData { Name = "Copy key", EntityName = "Copy name", EntityFolderID = "Copy F1" };
+            TestData entity = new TestData { Name = "Copy key", Desc = "Copy desc", EntityName = "Copy name", EntityFolderID = "Copy F1" };
             service.Save(user, entity);
             entity.EntityFolderID = "Copy F2";
 
             Assert.False(service.Exists(user, "Copy name"));
             Assert.Equal("Copy F1", service.GetByID(user, "Copy key").EntityFolderID);
+
+            // As the service sends it: its own values cross with the base ones.
+            DataContractSerializer serializer = new DataContractSerializer(typeof(TestData));
+            using MemoryStream stream = new MemoryStream();
+            serializer.WriteObject(stream, service.GetByID(user, "Copy key"));
+            stream.Position = 0;
+            TestData sent = (TestData)serializer.ReadObject(stream);
+            Assert.Equal(("Copy key", "Copy desc", "Copy F1"), (sent.Name, sent.Desc, sent.EntityFolderID));
         }
 
         [Fact]

@@ -30,6 +30,7 @@ namespace Decisions.Tests
         #endregion
 
         #region Properties
+        [DataMember]
         [EntityPickerEditor("DecisionsFramework.ServiceLayer.Services.Folder.Folder", "DecisionsFramework.ServiceLayer.Services.Modules.ModuleInstallation", "", false, false, false)]
         public string Name
         {
@@ -37,17 +38,24 @@ namespace Decisions.Tests
             set { name = value; } 
         }
         
+        [DataMember]
         public string Desc
         {
             get { return desc; }
             set { desc = value; }
         }
 
+        [DataMember]
         public DataDescription[] Descriptions { get => c; set => c = value; }
+        [DataMember]
         public DataDescription Description { get => d; set => d = value; }
+        [DataMember]
         public string[] Texts { get => f; set => f = value; }
+        [DataMember]
         public int[] Numbers { get => g; set => g = value; }
+        [DataMember]
         public Account[] Accounts { get => h; set => h = value; }
+        [DataMember]
         public Account Account { get => i; set => i = value; }
 
         #endregion

@@ -226,8 +226,11 @@ namespace Decisions.Tests
             if (info.Title == "")
                 throw new Exception("Please enter some valid Title.");
 
-            data.Name = info.Title;
-            data.Desc = info.Description;
+            lock (data)
+            {
+                data.Name = info.Title;
+                data.Desc = info.Description;
+            }
         }
         
         private static TestData data = new TestData();
@@ -236,11 +239,14 @@ namespace Decisions.Tests
             if (text == null) throw new Exception("Due to some Invalid Operation the text value was null");
             if (text == "") throw new Exception("Please enter some valid text.");
             
-            data.EntityFolderID = entityId;
-            data.Name = text;
-            
-            ORM<TestData> dataORM = new ORM<TestData>();
-            dataORM.Store(data);
+            lock (data)
+            {
+                data.EntityFolderID = entityId;
+                data.Name = text;
+
+                ORM<TestData> dataORM = new ORM<TestData>();
+                dataORM.Store(data);
+            }
         }
 
         private static void simpleTest(AbstractUserContext context, string entityId)
@@ -256,10 +262,13 @@ namespace Decisions.Tests
             if (text.Title =="") 
                 throw new Exception("Please enter some valid Title.");
 
-            data.EntityFolderID = entityId;
-            data.Name = text.Title;
-            data.EntityName = text.Title;
-            data.Desc = text.Description;
+            lock (data)
+            {
+                data.EntityFolderID = entityId;
+                data.Name = text.Title;
+                data.EntityName = text.Title;
+                data.Desc = text.Description;
+            }
         }
 
         private static void PassFileData(AbstractUserContext context, string entityId, FileData filedata)
