@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Net.Http;
+using System.Net.NetworkInformation;
 using System.ServiceModel;
 using System.Threading.Tasks;
 using Decisions.Tests;
@@ -57,9 +58,19 @@ namespace Backend.Tests
         [Fact]
         public void SignInCallsCrossTheWire()
         {
+            int open = OpenConnections();
             Assert.Equal("ann", client.GetSessionUserContext("ann", "pw").UserID);
             Assert.Equal("secret", client.GetPasswordUserContext("bob", "secret").Password);
             Assert.IsType<GuestUserContext>(client.GetGuestUserContext());
+            Assert.Equal(open, OpenConnections());
+        }
+
+        // Client connections to the host that are still open.
+        private int OpenConnections()
+        {
+            int port = new Uri(host.BaseUrl).Port;
+            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
+                .Count(connection => connection.State == TcpState.Established && connection.RemoteEndPoint.Port == port);
         }
 
         [Fact]

@@ -56,6 +56,7 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
 		}
 		public virtual DecisionsFramework.ServiceLayer.Utilities.PasswordCredentialsUserContext GetPasswordUserContext(string userId, string password)
@@ -88,6 +89,7 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
 		}
 		public virtual DecisionsFramework.ServiceLayer.Utilities.GuestUserContext GetGuestUserContext()
@@ -120,6 +122,7 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
 		}
 		public virtual bool Exists(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, System.String id)
@@ -152,6 +155,7 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
 		}
 		public virtual TestData[] GetByFolderID(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, System.String folderID)
@@ -184,6 +188,7 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
 		}
 		public virtual TestData GetByID(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, System.String id)
@@ -216,6 +221,7 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
 		}
 		public virtual TestData[] GetAll(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext)
@@ -248,6 +254,7 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
 		}
 		public virtual void Save(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, TestData entity)
@@ -281,6 +288,7 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
 		}
 		public virtual void Delete(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, System.String id)
@@ -314,6 +322,7 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
 		}
 		public virtual TestData[] Search(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, System.String searchFor, DecisionsFramework.Data.ORMapper.QueryMatchType matchType)
@@ -346,6 +355,7 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
 		}
 		public virtual void Sleep(System.Int32 milliseconds)
@@ -379,6 +389,7 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [Sleep] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
 		}
 		public virtual void Fail(System.Int32 milliseconds)
@@ -412,7 +423,17 @@ namespace Decisions.Tests
 			{
 				log.LogDebug(null, "[CLIENT] [Fail] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - methodEntryTime).TotalSeconds, 2) + "s");
 				DecisionsFramework.ClientsProfiler.Done(CSID);
+				CloseClient(client);
 			}
+		}
+		// Closes the call's channel, or aborts it where the call left it faulted, so that no connection is left open.
+		private static void CloseClient(ITestService client)
+		{
+			ICommunicationObject channel = (ICommunicationObject)client;
+			if (channel.State == CommunicationState.Faulted)
+				channel.Abort();
+			else
+				channel.Close();
 		}
 	
 	}
