@@ -47,6 +47,7 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [GetSessionUserContext] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
         }
         public virtual DecisionsFramework.ServiceLayer.Utilities.PasswordCredentialsUserContext GetPasswordUserContext(string userId, string password)
@@ -72,6 +73,7 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [GetPasswordUserContext] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
         }
         public virtual DecisionsFramework.ServiceLayer.Utilities.GuestUserContext GetGuestUserContext()
@@ -97,6 +99,7 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [GetGuestUserContext] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
         }
         public virtual bool Exists(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, string id)
@@ -122,6 +125,7 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [Exists] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
         }
         public virtual TestData[] GetByFolderID(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, string folderID)
@@ -147,6 +151,7 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [GetByFolderID] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
         }
         public virtual TestData GetByID(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, string id)
@@ -172,6 +177,7 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [GetByID] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
         }
         public virtual TestData[] GetAll(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext)
@@ -197,6 +203,7 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [GetAll] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
         }
         public virtual void Save(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, Decisions.Tests.TestData entity)
@@ -223,6 +230,7 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [Save] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
         }
         public virtual void Delete(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, string id)
@@ -249,6 +257,7 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [Delete] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
         }
         public virtual TestData[] Search(DecisionsFramework.ServiceLayer.Utilities.AbstractUserContext userContext, string searchFor, DecisionsFramework.Data.ORMapper.QueryMatchType matchType)
@@ -274,6 +283,7 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [Search] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
         }
         public virtual void Sleep(int milliseconds)
@@ -300,6 +310,7 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [Sleep] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
         }
         public virtual void Fail(int milliseconds)
@@ -326,7 +337,18 @@ namespace Decisions.Tests
             {
                 log.LogDebug(null, "[CLIENT] [Fail] [END] : " + Math.Round((DecisionsFramework.Utilities.DateUtilities.Now() - dtStart).TotalSeconds, 2) + "s");
                 DecisionsFramework.ClientsProfiler.Done(name);
+                CloseClient(svc);
             }
+        }
+
+        // Closes the call's channel, or aborts it where the call left it faulted, so that no connection is left open.
+        private static void CloseClient(ITestService svc)
+        {
+            ICommunicationObject channel = (ICommunicationObject)svc;
+            if (channel.State == CommunicationState.Faulted)
+                channel.Abort();
+            else
+                channel.Close();
         }
     }
 }
