@@ -20,12 +20,12 @@ namespace Decisions.Tests
         private string name;
         [ORMField("description", OldNameWasDefault = true)]
         private string desc;
-        private DataDescription[] c;
-        private DataDescription d;
-        private string[] f;
-        private int[] g;
-        private Account[] h;
-        private Account i;
+        private DataDescription[] descriptions;
+        private DataDescription description;
+        private string[] texts;
+        private int[] numbers;
+        private Account[] accounts;
+        private Account account;
 
         #endregion
 
@@ -46,17 +46,17 @@ namespace Decisions.Tests
         }
 
         [DataMember]
-        public DataDescription[] Descriptions { get => c; set => c = value; }
+        public DataDescription[] Descriptions { get => descriptions; set => descriptions = value; }
         [DataMember]
-        public DataDescription Description { get => d; set => d = value; }
+        public DataDescription Description { get => description; set => description = value; }
         [DataMember]
-        public string[] Texts { get => f; set => f = value; }
+        public string[] Texts { get => texts; set => texts = value; }
         [DataMember]
-        public int[] Numbers { get => g; set => g = value; }
+        public int[] Numbers { get => numbers; set => numbers = value; }
         [DataMember]
-        public Account[] Accounts { get => h; set => h = value; }
+        public Account[] Accounts { get => accounts; set => accounts = value; }
         [DataMember]
-        public Account Account { get => i; set => i = value; }
+        public Account Account { get => account; set => account = value; }
 
         #endregion
 
