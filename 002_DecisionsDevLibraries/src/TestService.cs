@@ -81,8 +81,7 @@ namespace Decisions.Tests
             baseActions[37] = new DisplayMethodReturnAction("DisplayMethodReturnAction ", "", TEST_CATEGORY, GetFile);
             baseActions[38] = new DisplayMethodReturnAction("Display MethodReturnAction", null, TEST_CATEGORY, delegate(AbstractUserContext context, string id)
             {
-                FileData fileData = new FileData("emptyfile.txt", new byte[0]);
-                return fileData;
+                return new FileData("emptyfile.txt", new byte[0]);
             });
 
             baseActions[39] = new GetTimeSpanAction("Get timespan action for days,hours,mins and secs", "", TEST_CATEGORY, SetCacheTime, "Get TimeSpan Action", "Pls enter timespan", new TimeSpan(0, 0, 5, 0));
@@ -98,8 +97,7 @@ namespace Decisions.Tests
             
             baseActions[47] = new OpenFileAction("Open e:\\test.rtf", null, TEST_CATEGORY, delegate(AbstractUserContext context, string id)
            {
-               FileData filedata = new FileData("test.rtf", FileUtilities.LoadFile(@"e:\1.rtf"));
-               return filedata;
+               return new FileData("test.rtf", FileUtilities.LoadFile(@"e:\1.rtf"));
            });
             baseActions[48] = new OpenFileAction("Open the File", "", TEST_CATEGORY, GetFile);
 
@@ -111,7 +109,6 @@ namespace Decisions.Tests
             baseActions[53] = new DownloadFileAction("Download test file no param", "", TEST_CATEGORY, GetFile, new FileInfoData());
             
             string[] list= new string [] { "Lib", "WebApp", "WinApp" };
-            string[] list1 = new string[] { "Lib", "WebApp" };
 
             baseActions[54] = new EditListAction("Edit List", null, TEST_CATEGORY, delegate(AbstractUserContext context, string entityId, string[] list) { }, "Startup project type", "Select project from list", list);
             baseActions[55] = new EditListAction("Edit List of strings", "", TEST_CATEGORY, EditList, "List of users", "Users", "SilverLight", "WebApp", "WinApp");
@@ -280,32 +277,27 @@ namespace Decisions.Tests
             data.Name = filedata.FileName;
             data.Desc = filedata.FileType;
 
-            byte[] fileBytes = filedata.Contents;
             data.EntityName = filedata.FileName;
         }
 
         private static void PassBool(AbstractUserContext context, string entityId, bool enabled)
         {
             data.EntityFolderID = entityId;
-            bool status = enabled;
         }
 
         private static void PassDecimal(AbstractUserContext context, string entityId , decimal price)
         {
             data.EntityFolderID = entityId;
-            decimal value = price;
         }
 
         private static void PassInteger(AbstractUserContext userContext, string entityId, int age)
         {
             data.EntityFolderID = entityId;
-            int val = age;
         }
 
         private static void PassDateTime(AbstractUserContext userContext, string entityId, DateTime creationTime)
         {
             data.EntityFolderID = entityId;
-            DateTime dt = creationTime;
         }
 
         private FileData GetFile(AbstractUserContext userContext, string entityId)
@@ -316,14 +308,12 @@ namespace Decisions.Tests
         private static void SetCacheTime(AbstractUserContext userContext, string entityId, TimeSpan expirationTime)
         {
             data.EntityFolderID = entityId;
-            TimeSpan time = expirationTime;
         }
 
         private static void EditList(AbstractUserContext userContext, string entityId, string[] list)
         {
             if (list == null)
                 throw new Exception("Invalid Operation. List is not attached.");
-            string[] str = list;
         }
         
         private static void SelectString(AbstractUserContext userContext, string entityId, string list)
@@ -332,7 +322,6 @@ namespace Decisions.Tests
                 throw new Exception("Invalid Operation. List is not attached.");
             if (list == "")
                 throw new Exception("Please enter valid text.");
-            string sourceContext = list;
         }
 
         private static object[] SearchSelectedString(AbstractUserContext userContext, string entityId, string list)
@@ -341,15 +330,13 @@ namespace Decisions.Tests
                 throw new Exception("Invalid Operation. List is not attached.");
             if (list == "")
                 throw new Exception("Please enter valid text.");
-            object[] context = new object[] { userContext, entityId, list };
-            return context;
+            return new object[] { userContext, entityId, list };
         }
 
         private static void MultiSelectString(AbstractUserContext userContext, string entityId, string[] list)
         {
             if (list == null)
                 throw new Exception("Invalid Operation. List is not attached.");
-            string[] listitems = list;
         }
 
         #endregion
@@ -362,8 +349,6 @@ namespace Decisions.Tests
                 throw new Exception("Invalid Operation. OrderList is not attached.");
             if (a_orderlist == "")
                 throw new Exception("Please enter valid text.");
-
-            string approveText = a_orderlist;
         }
 
         private static void RejectText(AbstractUserContext userContext, string r_orderlist)
@@ -372,8 +357,6 @@ namespace Decisions.Tests
                 throw new Exception("Invalid Operation. OrderList is not attached.");
             if (r_orderlist == "")
                 throw new Exception("Please enter valid text.");
-
-            string approveText = r_orderlist;
         }
 
         private static void RejectWithNotes(AbstractUserContext userContext, string entityId, string r_orderlist)
@@ -382,8 +365,6 @@ namespace Decisions.Tests
                 throw new Exception("Invalid Operation. OrderList is not attached.");
             if (r_orderlist == "")
                 throw new Exception("Please enter valid text.");
-
-            string approveText = r_orderlist;
         }
 
         private static void ApproveWithNotes(AbstractUserContext userContext, string entityId, string a_orderlist)
@@ -392,15 +373,12 @@ namespace Decisions.Tests
                 throw new Exception("Invalid Operation. OrderList is not attached.");
             if (a_orderlist == "")
                 throw new Exception("Please enter valid text.");
-
-            string approveText = a_orderlist;
         }
         
         private static void SearchFolderEntityData(AbstractUserContext userContext, string entityId, FolderEntityData data)
         {
             if (data == null)
                 throw new Exception("Invalid Operation. FolderEntityData is not attached.");
-            FolderEntityData context = data;
         }
         #endregion
 
